@@ -407,6 +407,7 @@ namespace CityWorksTest
                         view.SubItems.Add(item.Description);
                         view.SubItems.Add(item.SRX.ToString());
                         view.SubItems.Add(item.SRY.ToString());
+                        view.SubItems.Add(item.ProbDistrict);
                         view.SubItems.Add(item.WorkOrderId);
                         view.SubItems.Add(item.WONeeded.ToString());
                         lstView.Items.Add(view);

@@ -18,7 +18,7 @@ namespace CityWorksTest
             }
         }
 
-        public static string DEFAULT_DATAPATH = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData), "NorleRio\\CityWorksTest");
+        public static string DEFAULT_DATAPATH = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData), "NorleRio", "CityWorksTest");
 
         private static Settings defaultInstance = new Settings(System.IO.Path.Combine(DEFAULT_DATAPATH, System.IO.Path.GetFileNameWithoutExtension(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase) + ".config"));
     }

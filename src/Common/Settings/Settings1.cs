@@ -54,7 +54,7 @@ namespace CityWorksTest
         {
             get
             {
-                return GetKeyDefault(nameof(Expiry), System.DateTime.MinValue);
+                return GetKeyDefault(nameof(Expiry), System.DateTime.Now);
             }
             set
             {
