@@ -39,8 +39,9 @@ namespace CityWorksTest.Tests
 
                 Field<TextBox>(form, "txtToken").Text = "changed";
                 form.Close();
-                Assert.Equal("changed", new Settings(file).Token);
-                Assert.Equal("http://127.0.0.1:1/", new Settings(file).URL);
+                var saved = new Settings(file);
+                Assert.Equal("changed", saved.Token);
+                Assert.Equal("http://127.0.0.1:1/", saved.URL);
             }
             finally
             {
