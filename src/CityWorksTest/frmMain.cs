@@ -66,8 +66,8 @@ namespace CityWorksTest
                 {
                     using (Stream stream = response.GetResponseStream())
                     {
-                        var test = new StreamReader(stream);
-                        JObject wrapper = JObject.Parse(test.ReadToEnd());
+                        var reader = new StreamReader(stream);
+                        JObject wrapper = JObject.Parse(reader.ReadToEnd());
                         var status = wrapper["Status"].ToObject<int>();
                         if (status == 0)
                             result = wrapper["Value"].ToObject(type);
@@ -94,8 +94,8 @@ namespace CityWorksTest
                 {
                     using (Stream stream = response.GetResponseStream())
                     {
-                        var test = new StreamReader(stream);
-                        var json = test.ReadToEnd();
+                        var reader = new StreamReader(stream);
+                        var json = reader.ReadToEnd();
                         result = JsonConvert.DeserializeObject(json,type);
                     }
                 }
