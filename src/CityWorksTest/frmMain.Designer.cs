@@ -1,5 +1,3 @@
-using System;
-
 namespace CityWorksTest
 {
     partial class frmMain
@@ -297,9 +295,6 @@ namespace CityWorksTest
 
 
         #endregion
-
-        public static string DEFAULT_DATAPATH = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "NorleRio\\CityWorksTest");
-
 
         private System.Windows.Forms.SplitContainer splitContainer1;
         private System.Windows.Forms.Button btnGetWOStatuses;
