@@ -49,11 +49,11 @@ namespace CityWorksTest.Tests
         }
     }
 
-    public class ServerJobTests : IClassFixture<StandIn>
+    public class ServiceTests : IClassFixture<StandIn>
     {
         private readonly StandIn standIn;
 
-        public ServerJobTests(StandIn standIn)
+        public ServiceTests(StandIn standIn)
         {
             this.standIn = standIn;
         }
